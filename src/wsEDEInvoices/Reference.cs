@@ -1,0 +1,10 @@
+namespace EDE2.wsEDEInvoices {
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public delegate void ConfirmDownloadCompletedEventHandler(object sender, AsyncCompletedEventArgs e);
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.33440")]
+    public delegate void DownloadInvoicesCompletedEventHandler(object sender, DownloadInvoicesCompletedEventArgs e);
+}
