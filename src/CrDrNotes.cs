@@ -12,62 +12,6 @@ using System.Runtime.InteropServices;
 namespace EDE2
 {
     #region CrDrNotes
-    /// <summary>
-    /// The GUID and DispIds are what COM clients bind to. Changing them, or reusing a DispId,
-    /// breaks callers that were built against the current values.
-    /// </summary>
-    [Guid("06ca21de-c594-4ed4-8cf6-2b97b9acb2a2"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface ICrDrNotes
-    {
-        [DispId(1)]
-        String ProxyAddress { set; get; }
-        [DispId(2)]
-        String ProxyUsername { set; get; }
-        [DispId(3)]
-        String ProxyPassword { set; get; }
-        [DispId(4)]
-        Boolean UseProductionServer { set; get; }
-        [DispId(5)]
-        String ServiceUrl { set; get; }
-        [DispId(6)]
-        void DebitNotesFromUser(String ArgsPipeSeprated);
-        [DispId(7)]
-        void DebitNotesFromUserBulk(String DeveloperID, String UserID, String Password, DataTable dt);
-        [DispId(8)]
-        void DebitNotesFromUserCSV(String DeveloperID, String UserID, String Password, String FileWithPath);
-        [DispId(9)]
-        DataTable DebitNotesToUser(String DeveloperID, String UserID, String Password);
-        [DispId(10)]
-        String DebitNotesToUserXML(String DeveloperID, String UserID, String Password, String FileWithPath);
-        [DispId(11)]
-        DataTable DebitNotesToUserByCompanionID(String DeveloperID, String UserID, String Password,
-        String PartnerID, String DebitNoteNumber);
-        [DispId(12)]
-        String DebitNotesToUserByCompanionIDXML(String DeveloperID, String UserID, String Password,
-        String PartnerID, String DebitNoteNumber, String FileWithPath);
-        [DispId(13)]
-        DataTable DebitNotesToUserByBatchID(String DeveloperID, String UserID, String Password, String BatchID);
-        [DispId(14)]
-        void CreditNotesFromUser(String ArgsPipeSeprated);
-        [DispId(15)]
-        void CreditNotesFromUserBulk(String DeveloperID, String UserID, String Password, DataTable dt);
-        [DispId(16)]
-        void CreditNotesFromUserCSV(String DeveloperID, String UserID, String Password, String FileWithPath);
-        [DispId(17)]
-        DataTable CreditNotesToUser(String DeveloperID, String UserID, String Password);
-        [DispId(18)]
-        String CreditNotesToUserXML(String DeveloperID, String UserID, String Password, String FileWithPath);
-        [DispId(19)]
-        DataTable CreditNotesToUserByCompanionID(String DeveloperID, String UserID, String Password,
-        String PartnerID, String CreditNoteNumber);
-        [DispId(20)]
-        String CreditNotesToUserByCompanionIDXML(String DeveloperID, String UserID, String Password,
-        String PartnerID, String CreditNoteNumber, String FileWithPath);
-        [DispId(21)]
-        DataTable CreditNotesToUserByBatchID(String DeveloperID, String UserID, String Password, String BatchID);
-        [DispId(22)]
-        void ConfirmDownload(String BatchID);
-    }
     public delegate void EventHandler_DebitNotesFromUser(Int64 TotalRows, Int64 ProcessedRows);
     public delegate void EventHandler_DebitNotesFromUserCSV(Int64 RowNumber);
 
