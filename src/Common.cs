@@ -74,11 +74,11 @@ namespace EDE2
 
         public static bool ConvertToBool(string val)
         {
-            // Any digit in the string sends it to Convert.ToInt32, so "1a" throws, and "0" falls
-            // through to Convert.ToBoolean and throws as well. Strings without digits must be
-            // "True" or "False" in any case.
-            if (regexNumeric.IsMatch(val) && Convert.ToInt32(val) != 0)
-                return true;
+            // Any digit in the string sends it to Convert.ToInt32, so "1a" throws; a number gives
+            // false for 0 and true otherwise. Strings without digits must be "True" or "False" in
+            // any case.
+            if (regexNumeric.IsMatch(val))
+                return Convert.ToInt32(val) != 0;
             else
                 return Convert.ToBoolean(val);
         }
