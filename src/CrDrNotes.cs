@@ -111,18 +111,19 @@ namespace EDE2
         }
 
         /// <summary>
-        /// Sends a single debit note line built from one '|'-separated string of exactly 37 fields.
-        /// The field order here differs from the 34-field file layout read by AddRowDebitNotes:
-        /// this form adds Remarks at index 3 and ExtraField1/ExtraField2 at 10 and 11, and Date
-        /// moves to index 4.
+        /// Sends a single debit note line built from one '|'-separated string of exactly 37 fields:
+        /// DeveloperID, UserID and Password, then the 34 fields of the file layout read by
+        /// AddRowDebitNotes, in the service's parameter order, so Date is at index 4.
         /// </summary>
         public void DebitNotesFromUser(String ArgsPipeSeprated)
         {
             try
             {
+                String DeveloperID;
+                String UserID;
+                String Password;
                 String DebitNoteNumber;
                 DateTime Date;
-                String Remarks;
                 String SupplierID;
                 Int32 PackConversionRatio;
                 Double QuantityLoose;
@@ -150,8 +151,6 @@ namespace EDE2
                 String BuyerProductCode;
                 String BuyerProductName;
                 String BuyerProductPack;
-                String ExtraField1;
-                String ExtraField2;
                 Double MRP;
                 String Batch;
                 Nullable<DateTime> Expiry;
@@ -166,21 +165,21 @@ namespace EDE2
                 if (PostArray.Length < 37 || PostArray.Length > 37)
                     throw new Exception("Number of Parameters seprated by '|' are Invalid!");
 
-                DebitNoteNumber = PostArray[0];
-                SupplierID = PostArray[1];
-                Reason = PostArray[2];
-                Remarks = PostArray[3];
+                DeveloperID = PostArray[0];
+                UserID = PostArray[1];
+                Password = PostArray[2];
+                DebitNoteNumber = PostArray[3];
                 // Dates are read with en-GB rules, so the day comes before the month: "03/04/..."
                 // is 3 April, not 4 March. An empty or unparseable date throws here and nothing is
                 // sent.
                 Date = Convert.ToDateTime(PostArray[4], (new CultureInfo("en-GB").DateTimeFormat));
-                SupplierProductCode = PostArray[5];
-                UPC = PostArray[6];
-                BuyerProductCode = PostArray[7];
-                BuyerProductName = PostArray[8];
-                BuyerProductPack = PostArray[9];
-                ExtraField1 = PostArray[10];
-                ExtraField2 = PostArray[11];
+                SupplierID = PostArray[5];
+                Reason = PostArray[6];
+                SupplierProductCode = PostArray[7];
+                UPC = PostArray[8];
+                BuyerProductCode = PostArray[9];
+                BuyerProductName = PostArray[10];
+                BuyerProductPack = PostArray[11];
                 // Numeric fields use TryParse with the current culture. A blank or malformed
                 // number becomes 0 with no error, so a bad value is sent as zero rather than
                 // rejected.
@@ -223,9 +222,8 @@ namespace EDE2
 
                     // The argument order must match the web service signature exactly. Many
                     // adjacent parameters share a type, so a swap would still compile.
-                    objReference.DebitNotesFromUser(DebitNoteNumber, SupplierID, Reason, Remarks, Date,
-                        SupplierProductCode, UPC, BuyerProductCode, BuyerProductName, BuyerProductPack,
-                        ExtraField1, ExtraField2,
+                    objReference.DebitNotesFromUser(DeveloperID, UserID, Password, DebitNoteNumber, Date,
+                        SupplierID, Reason, SupplierProductCode, UPC, BuyerProductCode, BuyerProductName, BuyerProductPack,
                         MRP, Batch, Expiry, PackConversionRatio, QuantityLoose, FreeQuantityLoose, Rate, Amount,
                         Discount, DiscountAmount, AddlScheme, AddlSchemeAmount, AddlDiscount, AddlDiscountAmount,
                         VATApplication, VAT, AddlTax, CST, SGST, CGST, IGST, ItemRemarks,
@@ -264,7 +262,7 @@ namespace EDE2
         {
             // Column names and types must stay in step with the string keys used in
             // AddRowDebitNotes. A name missing from this table makes the row assignment throw.
-            DataTable _dt = new DataTable();
+            DataTable _dt = new DataTable("DebitNotes");
             // Row numbers in error messages start at 1 and count every line read, including blank
             // ones.
             Int64 RowIndex = 1;
@@ -345,8 +343,8 @@ namespace EDE2
 
         /// <summary>
         /// Parses one 34-field line into a new row of dt. dt must already have the columns added in
-        /// DebitNotesFromUserCSV. Unlike the 37-field form, there is no Remarks header or extra
-        /// fields, and Date is at index 1.
+        /// DebitNotesFromUserCSV. Unlike the 37-field form, there are no credentials, and Date is
+        /// at index 1.
         /// </summary>
         private void AddRowDebitNotes(String ArgsPipeSeprated, DataTable dt)
         {
@@ -572,9 +570,11 @@ namespace EDE2
         {
             try
             {
+                String DeveloperID;
+                String UserID;
+                String Password;
                 String CreditNoteNumber;
                 DateTime Date;
-                String Remarks;
                 String BuyerID;
                 Int32 PackConversionRatio;
                 Double QuantityLoose;
@@ -602,34 +602,30 @@ namespace EDE2
                 String SupplierProductCode;
                 String SupplierProductName;
                 String SupplierProductPack;
-                String ExtraField1;
-                String ExtraField2;
                 Double MRP;
                 String Batch;
                 Nullable<DateTime> Expiry;
                 String ItemRemarks;
                 String Reason;
 
-                // The raw string is split here without Common.FilterText, so characters that the
-                // other parsers filter reach this split unchanged.
-                String[] PostArray = ArgsPipeSeprated.Split('|');
+                String[] PostArray = Common.FilterText(ArgsPipeSeprated).Split('|');
                 // Exactly 37 fields are required. A '|' inside any value breaks the count.
                 if (PostArray.Length < 37 || PostArray.Length > 37)
                     throw new Exception("Number of Parameters seprated by '|' are Invalid!");
 
-                CreditNoteNumber = PostArray[0];
-                BuyerID = PostArray[1];
-                Reason = PostArray[2];
-                Remarks = PostArray[3];
+                DeveloperID = PostArray[0];
+                UserID = PostArray[1];
+                Password = PostArray[2];
+                CreditNoteNumber = PostArray[3];
                 // Day-first en-GB date. An empty value throws before anything is sent.
                 Date = Convert.ToDateTime(PostArray[4], (new CultureInfo("en-GB").DateTimeFormat));
-                BuyerProductCode = PostArray[5];
-                UPC = PostArray[6];
-                SupplierProductCode = PostArray[7];
-                SupplierProductName = PostArray[8];
-                SupplierProductPack = PostArray[9];
-                ExtraField1 = PostArray[10];
-                ExtraField2 = PostArray[11];
+                BuyerID = PostArray[5];
+                Reason = PostArray[6];
+                BuyerProductCode = PostArray[7];
+                UPC = PostArray[8];
+                SupplierProductCode = PostArray[9];
+                SupplierProductName = PostArray[10];
+                SupplierProductPack = PostArray[11];
                 // A blank or malformed number becomes 0 without an error.
                 Double.TryParse(PostArray[12], out MRP);
                 Batch = PostArray[13];
@@ -666,9 +662,8 @@ namespace EDE2
 
                     // The argument order must match the service signature. Neighbouring parameters
                     // of the same type would not be caught by the compiler if swapped.
-                    objReference.CreditNotesFromUser(CreditNoteNumber, BuyerID, Reason, Remarks, Date,
-                        BuyerProductCode, UPC, SupplierProductCode, SupplierProductName, SupplierProductPack,
-                        ExtraField1, ExtraField2,
+                    objReference.CreditNotesFromUser(DeveloperID, UserID, Password, CreditNoteNumber, Date,
+                        BuyerID, Reason, BuyerProductCode, UPC, SupplierProductCode, SupplierProductName, SupplierProductPack,
                         MRP, Batch, Expiry, PackConversionRatio, QuantityLoose, FreeQuantityLoose, Rate, Amount,
                         Discount, DiscountAmount, AddlScheme, AddlSchemeAmount, AddlDiscount, AddlDiscountAmount,
                         VATApplication, VAT, AddlTax, CST, SGST, CGST, IGST, ItemRemarks,
@@ -701,7 +696,7 @@ namespace EDE2
         /// </summary>
         public void CreditNotesFromUserCSV(String DeveloperID, String UserID, String Password, String FileWithPath)
         {
-            DataTable _dt = new DataTable();
+            DataTable _dt = new DataTable("CreditNotes");
 
             Int64 RowIndex = 1;
             try
