@@ -113,7 +113,7 @@ namespace Stub
                 string supplier = (string)first["From"];
                 DataRow mapping = Partners.Rows.FirstOrDefault(r => (string)r["From"] == UserID && (string)r["PartnerID"] == supplier);
                 string text = string.Join("\r\n", bill.Select(r => string.Join("|", r.ItemArray.Skip(4).Select(Text))));
-                table.Rows.Add(((DateTime)first["BillDate"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), bill.Key + ".txt", supplier,
+                table.Rows.Add(Text(first["BillDate"]), bill.Key + ".txt", supplier,
                     mapping == null ? supplier : mapping["PartnerCode"], first["BillNumber"], first["ChallanNumber"],
                     bill.Sum(r => Convert.ToDouble(r["Amount"])), UserID, batch, Encoding.UTF8.GetBytes(text));
             }

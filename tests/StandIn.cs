@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -27,6 +28,13 @@ namespace EDE2.Tests
 
         public StandIn()
         {
+            // Mono's settings provider reads the entry assembly's config file, and the test host
+            // has no entry assembly, so the URL settings of this project's App.config are handed
+            // to the library's settings here.
+            SettingsBase settings = (SettingsBase)typeof(Orders).Assembly.GetType("EDE2.Properties.Settings").GetProperty("Default").GetValue(null);
+            foreach (SettingElement setting in ((ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/EDE2.Properties.Settings")).Settings)
+                settings[setting.Name] = setting.Value.ValueXml.InnerText;
+
             string stub = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Stub.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + stub + "\" " + Url)
             {
