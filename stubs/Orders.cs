@@ -68,9 +68,12 @@ namespace Stub
             lists[kind][supplier] = list;
             if (kind == "UserCategory")
                 return;
-            DataRow stamp = lastUpdates.Select().FirstOrDefault(r => (string)r["SupplierID"] == supplier && (string)r["LastUpdatedTypeName"] == kind)
-                ?? lastUpdates.Rows.Add(supplier, kind);
-            stamp["LastUpdated"] = DateTime.Now;
+            (LastUpdate(supplier, kind) ?? lastUpdates.Rows.Add(supplier, kind))["LastUpdated"] = DateTime.Now;
+        }
+
+        DataRow LastUpdate(string supplier, string kind)
+        {
+            return lastUpdates.Select().FirstOrDefault(r => (string)r["SupplierID"] == supplier && (string)r["LastUpdatedTypeName"] == kind);
         }
 
         /// <summary>
@@ -169,9 +172,9 @@ namespace Stub
                         row = table.Rows.Add(line["SupplierID"], line["UPC"]);
                     foreach (DataColumn column in line.Table.Columns)
                         row[column.ColumnName] = line[column];
-                    row["StockAvailability"] = row["StockQty"] is double && (double)row["StockQty"] > 0 ? 1 : 0;
+                    row["StockAvailability"] = kind == "Stock" && (double)line["StockQty"] > 0 ? 1 : 0;
                     if (kind == "Stock")
-                        row["StockLastUpdated"] = lastUpdates.Select().First(r => r["SupplierID"].Equals(line["SupplierID"]) && (string)r["LastUpdatedTypeName"] == kind)["LastUpdated"];
+                        row["StockLastUpdated"] = LastUpdate((string)line["SupplierID"], kind)["LastUpdated"];
                     row["ReferenceID"] = "";
                     row["IsNextFetch"] = 0;
                 }
