@@ -158,12 +158,13 @@ namespace EDE2
                     P39 = P05;
                 }
                 P40 = args[39];
-                // The company name and net invoice amount are read only when more than 40 fields
-                // are present.
+                // The company name is read only when more than 40 fields are present, the net
+                // invoice amount only when more than 41.
                 if (args.Length > 40)
                 {
                     P41 = args[40];
-                    double.TryParse(args[41], out P42);
+                    if (args.Length > 41)
+                        double.TryParse(args[41], out P42);
                 }
 
                 // Every call creates and disposes its own service proxy, setting the proxy and
@@ -326,8 +327,8 @@ namespace EDE2
         private void AddRowInvoices(string ArgsPipeSeprated, DataTable dt)
         {
             string P01, P02, P03, P04, P06, P08, P09, P10, P11, P12, P13, P14, P16, P30, P40;
-            // These defaults apply when a line has only 40 fields: an empty company name and a net
-            // amount of 0.00.
+            // These defaults apply to the fields a line leaves out: an empty company name when it
+            // has only 40 fields, and a net amount of 0.00 when it has fewer than 42.
             string P41 = string.Empty;
             DateTime P05, P07, P17_1;
             DateTime? P17 = null;
@@ -397,7 +398,8 @@ namespace EDE2
                 if (args.Length > 40)
                 {
                     P41 = args[40];
-                    double.TryParse(args[41], out P42);
+                    if (args.Length > 41)
+                        double.TryParse(args[41], out P42);
                 }
 
                 // Fields P01 to P03 (the credentials) are not stored. The row starts at P04, and

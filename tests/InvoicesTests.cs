@@ -43,8 +43,8 @@ namespace EDE2.Tests
         public void SentInvoicesReachTheBuyer()
         {
             Drain();
-            string single = Send();
-            string bulk = Unique("BILL"), file = Unique("BILL"), full = Unique("BILL");
+            string single = Unique("BILL"), bulk = Unique("BILL"), file = Unique("BILL"), full = Unique("BILL");
+            invoices.InvoicesFromUser(Developer + "|" + Distributor + "|" + DistributorPassword + "|" + Line(single, "True") + "|North Distributors");
             DataTable table = new DataTable("Invoices");
             table.Columns.Add("BillNumber");
             table.Columns.Add("BillDate", typeof(DateTime));
@@ -52,7 +52,7 @@ namespace EDE2.Tests
             table.Columns.Add("Amount", typeof(double));
             table.Rows.Add(bulk, new DateTime(2026, 12, 12), Chemist, 99.0);
             invoices.InvoicesFromUserBulk(Developer, Distributor, DistributorPassword, table);
-            invoices.InvoicesFromUserCSV(Developer, Distributor, DistributorPassword, WriteFile(Line(file, "0"), Line(full, "1") + "|North Distributors|200.50"));
+            invoices.InvoicesFromUserCSV(Developer, Distributor, DistributorPassword, WriteFile(Line(file, "0") + "|South Pharma", Line(full, "1") + "|North Distributors|200.50"));
 
             DataRow[] received = invoices.InvoicesToUser(Developer, Chemist, ChemistPassword).Select();
             Assert.Equal(new[] { single, bulk, file, full }, received.Select(r => (string)r["BillNumber"]));
@@ -60,6 +60,7 @@ namespace EDE2.Tests
             Assert.Equal(new object[] { true, DBNull.Value, false, true }, received.Select(r => r["MRPInclusiveTax"]));
             Assert.Equal(new DateTime(2026, 12, 13), received[2]["ChallanDate"]);
             Assert.Equal(new DateTime(2027, 12, 31), received[0]["Expiry"]);
+            Assert.Equal(new object[] { "South Pharma", 0.0 }, new[] { received[2]["CompanyName"], received[2]["NetInvoiceAmount"] });
             Assert.Equal(200.5, received[3]["NetInvoiceAmount"]);
         }
 
