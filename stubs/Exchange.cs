@@ -168,7 +168,10 @@ namespace Stub
         /// </summary>
         class Mailbox
         {
-            const int Meta = 4;
+            /// <summary>
+            /// From, To, BatchID and Confirmed come before the document's own columns.
+            /// </summary>
+            public const int Meta = 4;
             public readonly DataTable Lines;
             readonly string senderColumn;
 

@@ -112,7 +112,7 @@ namespace Stub
                 DataRow first = bill.First();
                 string supplier = (string)first["From"];
                 DataRow mapping = Partners.Rows.FirstOrDefault(r => (string)r["From"] == UserID && (string)r["PartnerID"] == supplier);
-                string text = string.Join("\r\n", bill.Select(r => string.Join("|", r.ItemArray.Skip(4).Select(Text))));
+                string text = string.Join("\r\n", bill.Select(r => string.Join("|", r.ItemArray.Skip(Mailbox.Meta).Select(Text))));
                 table.Rows.Add(Text(first["BillDate"]), bill.Key + ".txt", supplier,
                     mapping == null ? supplier : mapping["PartnerCode"], first["BillNumber"], first["ChallanNumber"],
                     bill.Sum(r => Convert.ToDouble(r["Amount"])), UserID, batch, Encoding.UTF8.GetBytes(text));
