@@ -554,12 +554,14 @@ namespace EDE2
 
             if (dt.Rows.Count > 0)
             {
+                // The file is written first, so a failed write leaves the batch unconfirmed.
                 // Confirms using the BatchID of the first row, so that column must exist and hold
                 // a Guid string. With no rows, nothing is confirmed, no file is written and an
                 // empty string is returned.
+                string xml = Common.WriteXML(dt, FileWithPath);
                 ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
 
-                return Common.WriteXML(dt, FileWithPath);
+                return xml;
             }
             else
                 return string.Empty;
@@ -593,9 +595,9 @@ namespace EDE2
             {
                 // With no rows, nothing is confirmed and no file is written. This method returns
                 // nothing, so the caller cannot tell that case from a successful write.
-                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
-
                 Common.WriteCSV(dt, FileWithPath);
+
+                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
             }
         }
 

@@ -507,8 +507,8 @@ namespace EDE2
         }
 
         /// <summary>
-        /// Confirms the download before writing the file, so if the write throws, the batch is
-        /// already confirmed. When no rows come back, nothing is confirmed, no file is written, and
+        /// Writes the file before confirming the download, so if the write throws, the batch is
+        /// not confirmed. When no rows come back, nothing is confirmed, no file is written, and
         /// an empty string is returned.
         /// </summary>
         public string InvoicesToUserXMLNConfirm(string DeveloperID, string UserID, string Password, string FileWithPath)
@@ -518,8 +518,9 @@ namespace EDE2
             {
                 // Needs a "BatchID" column in the returned table and takes the value from the
                 // first row only. ConfirmDownload throws if the value is not a GUID.
+                string xml = Common.WriteXML(dt, FileWithPath);
                 ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
-                return Common.WriteXML(dt, FileWithPath);
+                return xml;
             }
             return string.Empty;
         }
@@ -532,8 +533,8 @@ namespace EDE2
             DataTable dt = InvoicesToUser(DeveloperID, UserID, Password);
             if (dt.Rows.Count > 0)
             {
-                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
                 Common.WriteCSV(dt, FileWithPath);
+                ConfirmDownload(dt.Rows[0]["BatchID"].ToString());
             }
         }
 

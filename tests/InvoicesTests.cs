@@ -78,6 +78,9 @@ namespace EDE2.Tests
             Assert.Equal(string.Empty, invoices.InvoicesToUserXMLNConfirm(Developer, Chemist, ChemistPassword, null));
 
             bill = Send();
+            string blocked = Path.Combine(WriteFile("a file, not a folder"), "invoices.xml");
+            Assert.ThrowsAny<IOException>(() => invoices.InvoicesToUserXMLNConfirm(Developer, Chemist, ChemistPassword, blocked));
+            Assert.ThrowsAny<IOException>(() => invoices.InvoicesToUserCSVNConfirm(Developer, Chemist, ChemistPassword, blocked));
             invoices.InvoicesToUserCSVNConfirm(Developer, Chemist, ChemistPassword, Path.Combine(folder, "invoices.csv"));
             Assert.Contains(bill, File.ReadAllText(Path.Combine(folder, "invoices.csv")));
             Assert.Equal(0, invoices.InvoicesToUser(Developer, Chemist, ChemistPassword).Rows.Count);

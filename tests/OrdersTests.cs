@@ -93,6 +93,9 @@ namespace EDE2.Tests
             Assert.Equal(string.Empty, orders.OrdersToUserXMLNConfirm(Developer, Distributor, DistributorPassword, null));
 
             order = Send(Distributor);
+            string blocked = Path.Combine(WriteFile("a file, not a folder"), "orders.xml");
+            Assert.ThrowsAny<IOException>(() => orders.OrdersToUserXMLNConfirm(Developer, Distributor, DistributorPassword, blocked));
+            Assert.ThrowsAny<IOException>(() => orders.OrdersToUserCSVNConfirm(Developer, Distributor, DistributorPassword, blocked));
             string file = Path.Combine(Folder(), "orders.csv");
             orders.OrdersToUserCSVNConfirm(Developer, Distributor, DistributorPassword, file);
             Assert.Contains(order, File.ReadAllText(file));
