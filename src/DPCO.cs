@@ -94,6 +94,7 @@ namespace EDE2
             // between calls on this object.
             using (DPCOCeilingPrice wsConn = new DPCOCeilingPrice())
             {
+                Common.SetProxy(wsConn, ProxyAddress, ProxyUsername, ProxyPassword);
                 // Settings are reset on the service side; per the summary, the product list is
                 // kept.
                 wsConn.DPCOReset(DeveloperID, UserID, Password);
@@ -111,6 +112,7 @@ namespace EDE2
         {
             using (DPCOCeilingPrice wsConn = new DPCOCeilingPrice())
             {
+                Common.SetProxy(wsConn, ProxyAddress, ProxyUsername, ProxyPassword);
                 // The table is returned as the client is disposed; callers use it after the
                 // connection is gone.
                 return wsConn.DPCOCeilingPriceMapping(DeveloperID, UserID, Password);

@@ -23,6 +23,11 @@ namespace EDE2.Tests
         public const string Distributor = "DIST01", DistributorPassword = "dist01";
         public const string Distributor2 = "DIST02", Distributor2Password = "dist02";
 
+        /// <summary>
+        /// The library's URL settings, which the classes without ServiceUrl use.
+        /// </summary>
+        public static SettingsBase Settings => (SettingsBase)typeof(Orders).Assembly.GetType("EDE2.Properties.Settings").GetProperty("Default").GetValue(null);
+
         readonly Process process;
         readonly List<string> output = new List<string>();
 
@@ -31,9 +36,8 @@ namespace EDE2.Tests
             // Mono's settings provider reads the entry assembly's config file, and the test host
             // has no entry assembly, so the URL settings of this project's App.config are handed
             // to the library's settings here.
-            SettingsBase settings = (SettingsBase)typeof(Orders).Assembly.GetType("EDE2.Properties.Settings").GetProperty("Default").GetValue(null);
             foreach (SettingElement setting in ((ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/EDE2.Properties.Settings")).Settings)
-                settings[setting.Name] = setting.Value.ValueXml.InnerText;
+                Settings[setting.Name] = setting.Value.ValueXml.InnerText;
 
             string stub = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Stub.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + stub + "\" " + Url)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using Xunit;
 using static EDE2.Tests.StandIn;
 
@@ -134,6 +135,21 @@ namespace EDE2.Tests
 
             dpco.DPCOReset(Developer, Distributor2, Distributor2Password);
             Assert.Equal(2, dpco.DPCOCeilingPriceMapping(Developer, Distributor2, Distributor2Password).Rows.Count);
+
+            // A loopback address is never reached through a proxy, so the service is named by a
+            // host that only the proxy could resolve, and the proxy's port refuses the connection.
+            DPCO viaProxy = new DPCO { ProxyAddress = "http://127.0.0.1:9/" };
+            string url = (string)Settings["EDE2_DPCO_DPCOCeilingPrice"];
+            Settings["EDE2_DPCO_DPCOCeilingPrice"] = "http://exchange.invalid/DPCOCeilingPrice.asmx";
+            try
+            {
+                Assert.Equal(WebExceptionStatus.ConnectFailure, Assert.Throws<WebException>(() => viaProxy.DPCOReset(Developer, Distributor2, Distributor2Password)).Status);
+                Assert.Equal(WebExceptionStatus.ConnectFailure, Assert.Throws<WebException>(() => viaProxy.DPCOCeilingPriceMapping(Developer, Distributor2, Distributor2Password)).Status);
+            }
+            finally
+            {
+                Settings["EDE2_DPCO_DPCOCeilingPrice"] = url;
+            }
         }
     }
 
