@@ -188,9 +188,8 @@ namespace EDE2
                 byte[] bytes = new byte[stream.Length];
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(bytes, 0, (int)stream.Length);
-                // The bytes are decoded as ASCII, so every byte above 127 becomes '?' in the
-                // returned string. The file on disk keeps its own encoding.
-                return Encoding.ASCII.GetString(bytes);
+                // WriteXml writes UTF-8, so the bytes are decoded as UTF-8.
+                return Encoding.UTF8.GetString(bytes);
             }
         }
 

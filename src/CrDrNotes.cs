@@ -508,7 +508,7 @@ namespace EDE2
                 // and gets no bytes.
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(bytes, 0, (int)stream.Length);
-                return new ASCIIEncoding().GetString(bytes);
+                return new UTF8Encoding().GetString(bytes);
             }
         }
 
@@ -540,7 +540,7 @@ namespace EDE2
                 bytes = new Byte[stream.Length];
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(bytes, 0, (int)stream.Length);
-                return new ASCIIEncoding().GetString(bytes);
+                return new UTF8Encoding().GetString(bytes);
             }
         }
 
@@ -924,7 +924,7 @@ namespace EDE2
                 // Rewinds the stream so the whole written XML is read back.
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(bytes, 0, (int)stream.Length);
-                return new ASCIIEncoding().GetString(bytes);
+                return new UTF8Encoding().GetString(bytes);
             }
         }
 
@@ -956,7 +956,7 @@ namespace EDE2
                 bytes = new Byte[stream.Length];
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(bytes, 0, (int)stream.Length);
-                return new ASCIIEncoding().GetString(bytes);
+                return new UTF8Encoding().GetString(bytes);
             }
         }
 

@@ -63,6 +63,7 @@ namespace EDE2.Tests
         {
             DataTable table = Table();
             table.Rows.Add(null, null, null);
+            table.Rows.Add("\u0926\u0935\u093e", 1.0, new DateTime(2026, 12, 31));
             string file = Path.Combine(StandIn.Folder(), "sub", "lines.xml");
 
             string xml = Common.WriteXML(table, file);
@@ -71,10 +72,11 @@ namespace EDE2.Tests
             Assert.Equal(0.0, table.Rows[1]["Quantity"]);
             Assert.Equal(DateTime.MinValue, table.Rows[1]["Date"]);
             Assert.Contains("<xs:schema", xml);
+            Assert.Contains("<Name>\u0926\u0935\u093e</Name>", xml);
             DataTable read = new DataTable();
             read.ReadXml(file);
             Assert.Equal(typeof(double), read.Columns["Quantity"].DataType);
-            Assert.Equal(2, read.Rows.Count);
+            Assert.Equal(3, read.Rows.Count);
         }
 
         [Fact]

@@ -15,6 +15,7 @@ namespace EDE2.Tests
     public class CrDrNotesTests
     {
         readonly CrDrNotes notes = new CrDrNotes { ServiceUrl = Url };
+        const string Broken = "\u091f\u0942\u091f\u093e";
 
         /// <summary>
         /// The 34 fields of a file line: number, date, partner, reason, the three product codes
@@ -66,14 +67,18 @@ namespace EDE2.Tests
         {
             Drain(notes.DebitNotesToUser(Developer, Distributor, DistributorPassword));
             string number = Unique("DN");
-            notes.DebitNotesFromUser(Developer + "|" + Chemist + "|" + ChemistPassword + "|" + Line(number, Distributor));
+            notes.DebitNotesFromUser(Developer + "|" + Chemist + "|" + ChemistPassword + "|" + Line(number, Distributor, Broken));
             string file = Path.Combine(Folder(), "debit.xml");
 
-            Assert.Contains(number, notes.DebitNotesToUserXML(Developer, Distributor, DistributorPassword, file));
+            string xml = notes.DebitNotesToUserXML(Developer, Distributor, DistributorPassword, file);
+            Assert.Contains(number, xml);
+            Assert.Contains("<Reason>" + Broken + "</Reason>", xml);
             Assert.Contains(number, File.ReadAllText(file));
             DataTable found = notes.DebitNotesToUserByCompanionID(Developer, Distributor, DistributorPassword, Chemist, number);
             string batch = found.Rows.Cast<DataRow>().Single()["BatchID"].ToString();
-            Assert.Contains(number, notes.DebitNotesToUserByCompanionIDXML(Developer, Distributor, DistributorPassword, Chemist, number, null));
+            xml = notes.DebitNotesToUserByCompanionIDXML(Developer, Distributor, DistributorPassword, Chemist, number, null);
+            Assert.Contains(number, xml);
+            Assert.Contains("<Reason>" + Broken + "</Reason>", xml);
             Assert.Equal(number, notes.DebitNotesToUserByBatchID(Developer, Distributor, DistributorPassword, batch).Rows[0]["DebitNoteNumber"]);
 
             notes.ConfirmDownload(batch);
@@ -104,14 +109,18 @@ namespace EDE2.Tests
         {
             Drain(notes.CreditNotesToUser(Developer, Chemist, ChemistPassword));
             string number = Unique("CN");
-            notes.CreditNotesFromUser(Developer + "|" + Distributor + "|" + DistributorPassword + "|" + Line(number, Chemist));
+            notes.CreditNotesFromUser(Developer + "|" + Distributor + "|" + DistributorPassword + "|" + Line(number, Chemist, Broken));
             string file = Path.Combine(Folder(), "credit.xml");
 
-            Assert.Contains(number, notes.CreditNotesToUserXML(Developer, Chemist, ChemistPassword, file));
+            string xml = notes.CreditNotesToUserXML(Developer, Chemist, ChemistPassword, file);
+            Assert.Contains(number, xml);
+            Assert.Contains("<Reason>" + Broken + "</Reason>", xml);
             Assert.Contains(number, File.ReadAllText(file));
             DataTable found = notes.CreditNotesToUserByCompanionID(Developer, Chemist, ChemistPassword, Distributor, number);
             string batch = found.Rows.Cast<DataRow>().Single()["BatchID"].ToString();
-            Assert.Contains(number, notes.CreditNotesToUserByCompanionIDXML(Developer, Chemist, ChemistPassword, Distributor, number, null));
+            xml = notes.CreditNotesToUserByCompanionIDXML(Developer, Chemist, ChemistPassword, Distributor, number, null);
+            Assert.Contains(number, xml);
+            Assert.Contains("<Reason>" + Broken + "</Reason>", xml);
             Assert.Equal(number, notes.CreditNotesToUserByBatchID(Developer, Chemist, ChemistPassword, batch).Rows[0]["CreditNoteNumber"]);
 
             notes.ConfirmDownload(batch);
