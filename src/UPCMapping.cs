@@ -312,7 +312,7 @@ namespace EDE2
         public System.Data.DataTable DownloadPartnersWithIDNConfirm(string UserID, string Password)
         {
             // Same loop as the product download: merge each batch, stop on an empty table, confirm
-            // by the first row's BatchID.
+            // by the first row's BatchID, here through the partner mapping confirmation.
             using (wsUPCMapping.UPCMapping MyWS = new wsUPCMapping.UPCMapping())
             {
                 Common.SetProxy(MyWS, this.ProxyAddress, this.ProxyUsername, this.ProxyPassword);
@@ -332,7 +332,7 @@ namespace EDE2
                         break;
 
                     // BatchID must hold a Guid, or the cast throws InvalidCastException.
-                    MyWS.ConfirmDownload((Guid)dtData.Rows[0]["BatchID"]);
+                    MyWS.ConfirmDownloadforPartnersMapping((Guid)dtData.Rows[0]["BatchID"]);
                 }
                 return dtAllData;
             }
