@@ -140,6 +140,17 @@ namespace EDE2
             return result;
         }
 
+        /// <summary>
+        /// Fills buffer from stream. One Read call may return fewer bytes than asked for (a file
+        /// on a network share, say), so it reads until the buffer is full or the stream ends.
+        /// </summary>
+        internal static void ReadAll(Stream stream, byte[] buffer)
+        {
+            int read = 0, count;
+            while (read < buffer.Length && (count = stream.Read(buffer, read, buffer.Length - read)) > 0)
+                read += count;
+        }
+
         public static string WriteXML(DataTable dt, string fileName)
         {
             // Dates are shifted in place before export, so the caller's table is changed and the

@@ -124,15 +124,14 @@ namespace EDE2
                 FileWithPath = Common.RootFileNameAndEnsureTargetFolderExists(FileWithPath);
 
                 // The whole file is loaded into one array and sent in a single call. A file of
-                // int.MaxValue bytes or more cannot be sent: the length conversion throws
-                // OverflowException.
+                // int.MaxValue bytes or more cannot be sent: no byte array holds it.
                 using (Stream FSo = File.OpenRead(FileWithPath))
                 {
 					// Create a byte array of file stream length
 					byte[] DocumentBinary = new byte[FSo.Length];
 
 					//Read block of bytes from stream into the byte array
-					FSo.Read(DocumentBinary, (int)0, System.Convert.ToInt32(FSo.Length));
+					Common.ReadAll(FSo, DocumentBinary);
                     uploads.FileUpload2010Patch(DeveloperID, UserID, Password, DocumentBinary);
                     FSo.Close();
                 }
@@ -187,7 +186,7 @@ namespace EDE2
 					byte[] DocumentBinary = new byte[FSo.Length];
 
 					//Read block of bytes from stream into the byte array
-					FSo.Read(DocumentBinary, (int)0, System.Convert.ToInt32(FSo.Length));
+					Common.ReadAll(FSo, DocumentBinary);
                     uploads.FileUploadDDP(DeveloperID, UserID, Password, DocumentBinary);
                     FSo.Close();
                 }

@@ -449,7 +449,7 @@ namespace EDE2
         public void UploadsforUPCMapping(string DeveloperID, string UserID, string Password, string fileName)
         {
             // Sends the whole file as one byte array. A file of int.MaxValue bytes or more cannot
-            // be sent, because the length conversion throws.
+            // be sent, because no byte array holds it.
             using (wsUPCMapping.UPCMapping MyWS = new wsUPCMapping.UPCMapping())
             {
                 Common.SetProxy(MyWS, this.ProxyAddress, this.ProxyUsername, this.ProxyPassword);
@@ -464,7 +464,7 @@ namespace EDE2
                     byte[] DocumentBinary = new byte[FSo.Length];
 
                     //Read block of bytes from stream into the byte array
-                    FSo.Read(DocumentBinary, (int)0, System.Convert.ToInt32(FSo.Length));
+                    Common.ReadAll(FSo, DocumentBinary);
 
                     MyWS.UploadsforUPCMapping(DeveloperID, UserID, Password, DocumentBinary);
                     FSo.Close();
@@ -496,7 +496,7 @@ namespace EDE2
                     byte[] DocumentBinary = new byte[FSo.Length];
 
                     //Read block of bytes from stream into the byte array
-                    FSo.Read(DocumentBinary, (int)0, System.Convert.ToInt32(FSo.Length));
+                    Common.ReadAll(FSo, DocumentBinary);
 
                     MyWS.UploadsforPartnerMapping(DeveloperID, UserID, Password, DocumentBinary);
                     FSo.Close();

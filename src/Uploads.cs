@@ -101,7 +101,7 @@ namespace EDE2
           // The whole file is held in memory and sent as one byte array; an empty file sends an
           // empty array.
           byte[] Input = new byte[t.Length];
-          t.Read(Input, 0, (int)t.Length);
+          Common.ReadAll(t, Input);
 
           // The upload runs while the file is still open, so other writers stay blocked until the
           // call returns or throws.
@@ -123,7 +123,7 @@ namespace EDE2
         using (System.IO.Stream t = System.IO.File.OpenRead(FileWithPath))
         {
           byte[] Input = new byte[t.Length];
-          t.Read(Input, 0, (int)t.Length);
+          Common.ReadAll(t, Input);
 
           Obj.SchemeOffers(DeveloperID, UserID, Password, Input);
           t.Close();
@@ -143,7 +143,7 @@ namespace EDE2
         using (System.IO.Stream t = System.IO.File.OpenRead(FileWithPath))
         {
           byte[] Input = new byte[t.Length];
-          t.Read(Input, 0, (int)t.Length);
+          Common.ReadAll(t, Input);
 
           Obj.Stocks(DeveloperID, UserID, Password, Input);
           t.Close();
@@ -163,7 +163,7 @@ namespace EDE2
         using (System.IO.Stream t = System.IO.File.OpenRead(FileWithPath))
         {
           byte[] Input = new byte[t.Length];
-          t.Read(Input, 0, (int)t.Length);
+          Common.ReadAll(t, Input);
 
           Obj.UserCategoryMapping(DeveloperID, UserID, Password, Input);
           t.Close();
