@@ -20,6 +20,9 @@ namespace EDE2
             }
             catch (WebException e)
             {
+                // A timeout, failed name lookup or refused connection carries no response.
+                if (e.Response == null)
+                    throw;
                 this.response = (HttpWebResponse)e.Response;
             }
         }
