@@ -50,7 +50,7 @@ namespace EDE2
             ws.EnableDecompression = true;
             // The same rule applies here: only the last segment of the original address is kept
             // and appended after the fixed base or after ServiceUrl.
-            ws.Url = "http://fileuploads.partner.example/Services/MTDFileUploads.asmx?op=FileUploadDDP/" + ws.Url.Substring(ws.Url.LastIndexOf('/') + 1);
+            ws.Url = "http://fileuploads.partner.example/Services/" + ws.Url.Substring(ws.Url.LastIndexOf('/') + 1);
 
             if (!string.IsNullOrEmpty(ServiceUrl))
             {
