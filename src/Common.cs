@@ -237,11 +237,10 @@ namespace EDE2
                         value += delimiter;
                     }
 
-                    // Only the first character of the delimiter is searched, so removing from its
-                    // last occurrence cuts a multi-character delimiter off whole. For a
-                    // one-character delimiter this drops only the trailing delimiter.
-                    if (value.LastIndexOf(delimiter[0]) >= 0)
-                        value = value.Remove(value.LastIndexOf(delimiter[0]));
+                    // The whole delimiter is searched, so removing from its last occurrence cuts
+                    // the trailing delimiter off whole, even one of two equal characters.
+                    if (value.LastIndexOf(delimiter, StringComparison.Ordinal) >= 0)
+                        value = value.Remove(value.LastIndexOf(delimiter, StringComparison.Ordinal));
 
                     // Line breaks are dropped so each row stays on one line. Delimiters inside
                     // values are neither escaped nor quoted.
@@ -268,8 +267,8 @@ namespace EDE2
                             value += delimiter;
                         }
 
-                        if (value.LastIndexOf(delimiter[0]) >= 0)
-                            value = value.Remove(value.LastIndexOf(delimiter[0]));
+                        if (value.LastIndexOf(delimiter, StringComparison.Ordinal) >= 0)
+                            value = value.Remove(value.LastIndexOf(delimiter, StringComparison.Ordinal));
 
                         value = value.Replace("\n", "");
                         value = value.Replace("\r", "");
